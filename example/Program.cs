@@ -36,7 +36,7 @@ public class Program
     // a prefab: not in play itself
     public static GameObject Wall(string name) => new GameObject(name) { size = new(1, 2, 0) }.Add(new WallScript()).gameObject;
 
-    // plays 0.1 s of a line "Y" or "Y KEY" and returns what the screen shows
+    // plays 0.1 s of a line "Y [KEY]" and returns what the screen shows
     public static string Frame(string line)
     {
         var words = line.Split(' ');

@@ -23,7 +23,7 @@ public class Object
 
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
     {
-        var copy = new GameObject(original.name) { size = original.size };
+        var copy = new GameObject(original.name + "(Clone)") { size = original.size };
         copy.transform.position = position;
         foreach (var c in original.components)
             copy.Add((Component)c.MemberwiseClone());

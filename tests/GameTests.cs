@@ -35,7 +35,7 @@ public class GameTests
         while (Engine.objects.Count < 3 && Time.time < 7)
             Play("5");
         var wall = Engine.objects[2];
-        Assert.Matches("^(black|white|gold)Wall$", wall.name);
+        Assert.Matches("^(black|white|gold)Wall.Clone.$", wall.name);
         Assert.Equal(20, wall.transform.position.x);
         Play("5", 101);
         Assert.DoesNotContain(wall, Engine.objects);

@@ -85,7 +85,7 @@ public class PlayerScript : MonoBehaviour
 
     void OnCollisionEnter2D(Collision2D collider)
     {
-        if(collider.gameObject.name == "goldWall")
+        if(collider.gameObject.name.StartsWith("goldWall"))
         {
             randomColor();
             Debug.Log("random");
@@ -93,11 +93,11 @@ public class PlayerScript : MonoBehaviour
 
             return;
         }
-        if(actualSprite == white && collider.gameObject.name == "whiteWall")
+        if(actualSprite == white && collider.gameObject.name.StartsWith("whiteWall"))
         {
             return;
         }
-        if (actualSprite == black && collider.gameObject.name == "blackWall")
+        if (actualSprite == black && collider.gameObject.name.StartsWith("blackWall"))
         {
             return;
         }
